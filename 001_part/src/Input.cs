@@ -4,6 +4,10 @@ using UnityEngine.UI;
 
 
 public partial class Input : MonoBehaviour {
+	public string UserName;
+	public InputField inputfield;
+	public Text nameDisplay;
+	public GameObject image2,InputField,ok,More,clone;
 	public void Start()
 	{
 	}

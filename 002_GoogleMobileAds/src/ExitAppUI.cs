@@ -62,7 +62,7 @@ public class ExitAppUI : MonoBehaviour {
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		// GetKey is true for every frame the key is held, so the popup is re-shown each frame
 		// until release.
-		if (Input.GetKey (KeyCode.Escape)){
+		if (UnityEngine.Input.GetKey (KeyCode.Escape)){
 			exitPop.SetActive (true);
 		}
 	}

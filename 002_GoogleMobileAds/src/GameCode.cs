@@ -44,6 +44,7 @@ public class GameCode : MonoBehaviour {
 
 	public void _OnResetbtnClick(){
 		popup1 = true;
+		GameCode1.reset1 = true;
 		Application.LoadLevel ("lvl1"); 
 	}
 

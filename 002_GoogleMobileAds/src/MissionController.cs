@@ -39,7 +39,7 @@ public class MissionController : MonoBehaviour
 
 	public GameObject[] Arrows;
 
-	public timers12 timer;
+	public timers timer;
 
 	// Use this for initialization
 	void Start ()
