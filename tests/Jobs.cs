@@ -132,19 +132,23 @@ public class Jobs : SceneTest
 		Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
 		Play("key Escape", "run 0.02");
 		Assert.True(Active("exitPop"));
-		Play("call UI ExitAppUI.Nobtn");
-		Assert.False(Active("exitPop"));
-		Assert.False(CURRENTTIMER.back);
-		Play("key Escape", "run 0.02", "call UI ExitAppUI.NoBtnClk");
-		Assert.False(Active("exitPop"));
-		Assert.True(CURRENTTIMER.back);
-		CURRENTTIMER.back = false;
-		Assert.Contains("Quit", Play("call UI ExitAppUI.YesBtnClk"));
-		Assert.True(CURRENTTIMER.back);
-		CURRENTTIMER.back = false;
-		Play("call UI ExitAppUI.MainManuBtnClk");
-		Assert.Equal("_MenuPage", Level);
-		Assert.True(CURRENTTIMER.back);
+		// Each click, and whether it hides the popup, shows the menu panel, quits, loads _MenuPage
+		// and sets CURRENTTIMER.back.
+		foreach (var (click, hides, menu, quits, loads, back) in new[] {
+			("YesBtnClk", false, false, true, false, true), ("NoBtnClk", true, false, false, false, true), ("Nobtn", true, false, false, false, false), ("MainManuBtnClk", false, false, false, true, true),
+			("OnButtonClick yesBtn", false, false, true, false, true), ("OnButtonClick noBtn", true, true, false, false, true), ("OnButtonClick exitMainMenuBtn", false, false, false, true, true), ("OnButtonClick otherBtn", false, false, false, false, false) })
+		{
+			Scene.Reset();
+			CURRENTTIMER.back = false;
+			Play("new yesBtn", "new noBtn", "new exitMainMenuBtn", "new otherBtn", "new UI ExitAppUI", "set _menuPanel GameObject.activeSelf false", "call UI ExitAppUI." + click);
+			Assert.Equal(quits, Application.quit);
+			Assert.Equal(loads ? "_MenuPage" : "", Level);
+			Assert.Equal(back, CURRENTTIMER.back);
+			if (loads)
+				continue;
+			Assert.Equal(!hides, Active("exitPop"));
+			Assert.Equal(menu, Active("_menuPanel"));
+		}
 	}
 
 	[Fact]
@@ -191,7 +195,8 @@ public class Jobs : SceneTest
 		Assert.False(Active("all"));
 		Assert.Equal(0f, Time.timeScale);
 		Assert.True(Part<AudioSource>("levelcomplete_snd").isPlaying);
-		Assert.Contains("Quit", Play("call Finish Levelcomplete.quit"));
+		Play("call Finish Levelcomplete.quit");
+		Assert.True(Application.quit);
 		Play("call Finish Levelcomplete.retry");
 		Assert.Equal("JUNGLE", Level);
 		for (int level = 1; level <= 9; level++)

@@ -108,25 +108,4 @@ public class Rules : SceneTest
 		Assert.False(LevelSelectScript.park1 || LevelSelectScript.park5 || LevelSelectScript.park9);
 		Assert.True(LevelSelectScript.christ1 && LevelSelectScript.christ4);
 	}
-
-	[Fact]
-	public void ExitButtonsByName()
-	{
-		Play("new noBtn", "new yesBtn", "new exitMainMenuBtn", "new otherBtn", "new UI ExitAppUI", "set _menuPanel GameObject.activeSelf false");
-		Play("call UI ExitAppUI.OnButtonClick otherBtn");
-		Assert.True(Active("exitPop"));
-		Assert.False(CURRENTTIMER.back);
-		Assert.Equal("", Level);
-		Play("call UI ExitAppUI.OnButtonClick noBtn");
-		Assert.False(Active("exitPop"));
-		Assert.True(Active("_menuPanel"));
-		Assert.True(CURRENTTIMER.back);
-		CURRENTTIMER.back = false;
-		Assert.Contains("Quit", Play("call UI ExitAppUI.OnButtonClick yesBtn"));
-		Assert.True(CURRENTTIMER.back);
-		CURRENTTIMER.back = false;
-		Play("call UI ExitAppUI.OnButtonClick exitMainMenuBtn");
-		Assert.Equal("_MenuPage", Level);
-		Assert.True(CURRENTTIMER.back);
-	}
 }

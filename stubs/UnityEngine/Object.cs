@@ -16,7 +16,7 @@ namespace UnityEngine
 		/// </summary>
 		public static T Instantiate<T>(T original) where T : Object
 		{
-			GameObject source = original as GameObject ?? ((Component)(Object)original).gameObject;
+			GameObject source = ObjectOf(original);
 			GameObject copy = source.Copy();
 			copy.name = source.name + "(Clone)";
 			copy.transform.SetParent(null, false);
@@ -26,10 +26,15 @@ namespace UnityEngine
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
 			T copy = Instantiate(original);
-			Transform transform = (copy as GameObject ?? ((Component)(Object)copy).gameObject).transform;
+			Transform transform = ObjectOf(copy).transform;
 			transform.localPosition = position;
 			transform.localRotation = rotation;
 			return copy;
+		}
+
+		static GameObject ObjectOf(Object obj)
+		{
+			return obj as GameObject ?? ((Component)obj).gameObject;
 		}
 
 		public static void Destroy(Object obj)
