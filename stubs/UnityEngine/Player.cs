@@ -13,8 +13,6 @@ namespace UnityEngine
 {
 	public static class Player
 	{
-		const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-
 		/// <summary>
 		/// Plays the commands of the file named first, or those on standard input.
 		/// </summary>
@@ -87,15 +85,20 @@ namespace UnityEngine
 			foreach (string name in word[1].Split('/'))
 			{
 				Transform above = made == null ? null : made.transform;
-				made = Scene.All().FirstOrDefault(o => o.name == name && o.transform.parent == above) ?? new GameObject(name);
-				made.transform.SetParent(above, false);
+				made = Scene.All().FirstOrDefault(o => o.name == name && o.transform.parent == above);
+				if (made == null)
+				{
+					made = new GameObject(name);
+					made.transform.SetParent(above, false);
+				}
 			}
 			foreach (string part in word.Skip(2))
 			{
-				if (part.StartsWith("#"))
+				Type type = part.StartsWith("#") ? null : ComponentType(part);
+				if (type == null)
 					made.tag = part.Substring(1);
-				else if (made.GetComponent(ComponentType(part)) == null)
-					Wire(made.AddComponent(ComponentType(part)));
+				else if (made.GetComponent(type) == null)
+					Wire(made.AddComponent(type));
 			}
 		}
 
@@ -146,7 +149,7 @@ namespace UnityEngine
 		static void Call(string[] word)
 		{
 			object target = Target(Find(word[1]), word[2]);
-			MethodInfo method = target.GetType().GetMethod(word[2].Split('.')[1], Any) ?? throw new ArgumentException("no method " + word[2]);
+			MethodInfo method = target.GetType().GetMethod(word[2].Split('.')[1], Scene.Any) ?? throw new ArgumentException("no method " + word[2]);
 			object[] args = method.GetParameters().Select(p => p.ParameterType == typeof(GameObject) ? Find(word[3]) : p.ParameterType.IsValueType ? Activator.CreateInstance(p.ParameterType) : null).ToArray();
 			Scene.Try(() => method.Invoke(target, args));
 		}

@@ -14,7 +14,7 @@ namespace UnityEngine
 		/// Real seconds a frame.
 		/// </summary>
 		public const double FrameTime = 0.02;
-		const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		internal const BindingFlags Any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 
 		internal static List<Transform> roots = new List<Transform>();
 		static List<Routine> routines = new List<Routine>();
