@@ -311,8 +311,9 @@ public class Jobs : SceneTest
 		string[] names = { "one", "two", "three", "four", "five", "six", "seven", "eight", "nine", "ten", "eleven", "twelve", "thirteen", "fourteen", "fifteen", "sixteen", "seventeen", "eighteen", "nineteen", "twenty", "twentyone", "twentytwo", "twentythree", "twentyfour", "twentyfive" };
 		for (int checkpoint = 1; checkpoint <= 25; checkpoint++)
 			Play("new " + names[checkpoint - 1] + " #" + checkpoint);
-		Play("new car MissionController", "set merry GameObject.activeSelf false", "set congrats GameObject.activeSelf false", "run 0.02");
+		Assert.DoesNotContain("Exception", Play("new Arrows/Arrow1", "new car MissionController", "set merry GameObject.activeSelf false", "set congrats GameObject.activeSelf false", "run 0.02"));
 		Assert.NotNull(Get("one(Clone)"));
+		Assert.NotNull(Get("Arrow1(Clone)"));
 		for (int checkpoint = 1; checkpoint <= 25; checkpoint++)
 		{
 			Play("touch car " + names[checkpoint - 1] + "(Clone)");
@@ -425,9 +426,7 @@ public class Jobs : SceneTest
 	[Fact]
 	public void GiftDelivery()
 	{
-		Play("new Santa #Player", "new Gifts MainScript", "new Arrow1");
-		Part<MainScript>("Gifts").arrow = new[] { Get("Arrow1") };
-		Play("run 0.02");
+		Play("new Santa #Player", "new arrow/Arrow1", "new Gifts MainScript", "run 0.02");
 		Assert.NotNull(Get("track(Clone)"));
 		Assert.NotNull(Get("Arrow1(Clone)"));
 		string[] cars = { "car", "car1", "car2", "car3" };

@@ -104,8 +104,9 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Sets each empty public field of a GameObject or a component to the object of the field's
-		/// name (made at the root where there is none), as a scene's references do; an empty array
-		/// field gets an empty array.
+		/// name (made at the root where there is none), as a scene's references do, and wires a
+		/// component so added too; an empty array field of GameObjects gets the children of the
+		/// object of its name, other empty arrays an empty array.
 		/// </summary>
 		static void Wire(Component script)
 		{
@@ -114,12 +115,18 @@ namespace UnityEngine
 				Type type = field.FieldType;
 				if (field.GetValue(script) != null)
 					continue;
-				if (type.IsArray)
+				GameObject named = Scene.All().FirstOrDefault(o => o.name == field.Name);
+				if (type == typeof(GameObject[]))
+					field.SetValue(script, named == null ? new GameObject[0] : named.transform.children.Select(child => child.gameObject).ToArray());
+				else if (type.IsArray)
 					field.SetValue(script, Array.CreateInstance(type.GetElementType(), 0));
 				else if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
 				{
-					GameObject target = Scene.All().FirstOrDefault(o => o.name == field.Name) ?? new GameObject(field.Name);
-					field.SetValue(script, type == typeof(GameObject) ? target : target.GetComponent(type) ?? target.AddComponent(type));
+					GameObject target = named ?? new GameObject(field.Name);
+					Component found = type == typeof(GameObject) ? null : target.GetComponent(type);
+					if (found == null && type != typeof(GameObject))
+						Wire(found = target.AddComponent(type));
+					field.SetValue(script, type == typeof(GameObject) ? target : found);
 				}
 			}
 		}
