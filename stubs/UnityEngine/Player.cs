@@ -120,13 +120,15 @@ namespace UnityEngine
 					field.SetValue(script, named == null ? new GameObject[0] : named.transform.children.Select(child => child.gameObject).ToArray());
 				else if (type.IsArray)
 					field.SetValue(script, Array.CreateInstance(type.GetElementType(), 0));
-				else if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
+				else if (type == typeof(GameObject))
+					field.SetValue(script, named ?? new GameObject(field.Name));
+				else if (typeof(Component).IsAssignableFrom(type))
 				{
 					GameObject target = named ?? new GameObject(field.Name);
-					Component found = type == typeof(GameObject) ? null : target.GetComponent(type);
-					if (found == null && type != typeof(GameObject))
+					Component found = target.GetComponent(type);
+					if (found == null)
 						Wire(found = target.AddComponent(type));
-					field.SetValue(script, type == typeof(GameObject) ? target : found);
+					field.SetValue(script, found);
 				}
 			}
 		}
