@@ -292,17 +292,37 @@ public class Jobs : SceneTest
 		Assert.Equal(clock.ct_seconds, PlayerPrefs.GetInt("Last_sec"));
 		Assert.False(LevelSelectScript.park4);
 		Assert.Equal("_MenuPage", Level);
-		// Saved a minute ago, to the second: the next entry counts down from 1:59, or 1:58 when the
-		// clock ticks meanwhile, away from the turn of a minute.
+		// Saved at the last second of the minute before, away from the turn of a minute: the next
+		// entry counts down from 2:(58 - s), or a second less when the clock ticks meanwhile, and
+		// holds the buttons until the count reaches 0.
 		while (System.DateTime.Now.Second >= 58)
 			System.Threading.Thread.Sleep(100);
 		System.DateTime now = System.DateTime.Now;
-		PlayerPrefs.SetInt("Last_min", (now.Minute + 59) % 60);
-		PlayerPrefs.SetInt("Last_sec", now.Second);
-		Play("new Clock CURRENTTIMER", "run 2");
+		SaveClock(now.AddSeconds(-now.Second - 1));
+		Play("new Clock CURRENTTIMER", "set Level2Button Button.interactable false", "run 2");
 		Assert.Equal("", Part<Text>("timer").text);
+		Assert.False(Part<Button>("Level2Button").interactable);
 		Play("run 0.02");
-		Assert.Matches(new Regex("^Timer : 1:5[89]$"), Part<Text>("timer").text);
+		clock = Part<CURRENTTIMER>("Clock");
+		Assert.InRange(clock.diffS, 57 - now.Second, 58 - now.Second);
+		Assert.Equal("Timer : 2:" + clock.diffS, Part<Text>("timer").text);
+		Play("run " + (clock.diffS + 1));
+		Assert.Equal("Timer : 1:59", Part<Text>("timer").text);
+		// Back an hour later, the count has run out: it shows 0:0 and frees the buttons.
+		Play("call Clock CURRENTTIMER.BACK");
+		SaveClock(System.DateTime.Now.AddHours(-1));
+		Play("new Clock CURRENTTIMER", "set Level2Button Button.interactable false", "run 3.02");
+		Assert.Equal("Timer : 0:0", Part<Text>("timer").text);
+		Play("run 2");
+		Assert.True(Part<Button>("Level2Button").interactable);
+	}
+
+	static void SaveClock(System.DateTime saved)
+	{
+		PlayerPrefs.SetInt("Last_day", saved.Day);
+		PlayerPrefs.SetInt("Last_hours", saved.Hour);
+		PlayerPrefs.SetInt("Last_min", saved.Minute);
+		PlayerPrefs.SetInt("Last_sec", saved.Second);
 	}
 
 	[Fact]

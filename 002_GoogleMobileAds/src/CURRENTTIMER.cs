@@ -89,10 +89,10 @@ public class CURRENTTIMER : MonoBehaviour
     public IEnumerator UpdateTimeDifference()
     {
         yield return new WaitForSeconds(1.0f);
-        // C# % keeps the sign. Saved at 20:15 and now 21:05 gives differences of 1 and -10, so
-        // diffM is 1 and diffS is 69 % 60 = 9.
-        diffM = (2 - difference_minutes) % 60;
-        diffS = (59 - difference_seconds) % 60;
+        // The seconds left of the 2:59 countdown: none once it has run out while away.
+        int left = System.Math.Clamp(179 - difference_minutes * 60 - difference_seconds, 0, 179);
+        diffM = left / 60;
+        diffS = left % 60;
     }
     public IEnumerator StartTimer() // only first time in level
     {
@@ -112,11 +112,13 @@ public class CURRENTTIMER : MonoBehaviour
     }
     public IEnumerator StartTimers() // second time in level
     {
+        // Not 0 until the countdown sets it, so the buttons wait for the count.
+        time = -1;
         yield return new WaitForSeconds(2.0f);
         for (int min = diffM; min >= 0; min--)
         {
-            // Every minute restarts its seconds at diffS, not at 59.
-            for (int sec = diffS; sec >= 0; sec--)
+            // Only the first minute starts at diffS; the later ones start at 59.
+            for (int sec = min == diffM ? diffS : 59; sec >= 0; sec--)
             {
                 timer.text = "Timer : " + min + ":" + sec;
                 yield return new WaitForSeconds(1.0f);
@@ -138,8 +140,8 @@ public class CURRENTTIMER : MonoBehaviour
         ct_seconds = sec;
         ct_day = day;
         timeText.text = day + ":" + hour + ":" + min + ":" + sec;
-        // Only minutes and seconds enter the difference; the saved hour and day are ignored.
-        difference_minutes = min - LAST_MIN;
+        // The saved day and hour enter the minutes too.
+        difference_minutes = ((day - LAST_DAY) * 24 + hour - LAST_HRS) * 60 + min - LAST_MIN;
         difference_seconds = sec - LAST_SEC;
     }
     /// <summary>
