@@ -212,41 +212,37 @@ public class Jobs : SceneTest
 		Play("new car #Player");
 		for (int level = 2; level <= 9; level++)
 			Play("new Gate" + level + " " + (level == 2 ? "lock22" : "lock" + level), "touch Gate" + level + " car");
+		PlayerPrefs.SetInt("lock10", 10);
 		PlayerPrefs.SetInt("life", 3);
 		Play("new Menu unlock");
 		Play(Enumerable.Range(2, 9).Select(level => "set level" + level + " Button.interactable false").Append("run 0.02").ToArray());
-		for (int level = 2; level <= 9; level++)
+		for (int level = 2; level <= 10; level++)
 		{
 			Assert.Equal(level, PlayerPrefs.GetInt("lock" + level));
 			Assert.False(Active("lock" + level));
 			Assert.True(Part<Button>("level" + level).interactable);
 		}
-		Assert.True(Active("lock10"));
-		Assert.False(Part<Button>("level10").interactable);
 		Assert.Equal(3, Part<unlock>("Menu").fix_life);
 	}
 
 	[Fact]
 	public void ChristmasUnlocks()
 	{
-		foreach (int level in new[] { 3, 4, 5, 6, 7, 8, 9 })
+		foreach (int level in new[] { 2, 3, 4, 5, 6, 7, 8, 9, 10 })
 			PlayerPrefs.SetInt("lock" + level + "1", level);
-		PlayerPrefs.SetInt("lock21", 2);
 		PlayerPrefs.SetInt("life", 4);
-		Play("new Menu unlock_cristmas", "set lock2 GameObject.activeSelf false");
-		Play(Enumerable.Range(3, 8).Select(level => "set level" + level + " Button.interactable false").Append("run 0.02").ToArray());
-		Assert.True(Active("lock2"));
+		// Opened a second after the app started, through a scene load.
+		Play("run 1", "new Picker LevelSelectScript", "call Picker LevelSelectScript.ChristBtnClick", "new Menu unlock_cristmas");
+		Play(Enumerable.Range(2, 9).Select(level => "set level" + level + " Button.interactable false").Append("run 0.02").ToArray());
 		Assert.Equal(25, PlayerPrefs.GetInt("time1"));
-		for (int level = 3; level <= 9; level++)
+		for (int level = 2; level <= 10; level++)
 		{
 			Assert.False(Active("lock" + level));
 			Assert.True(Part<Button>("level" + level).interactable);
 		}
-		Assert.True(Active("lock10"));
-		Assert.False(Part<Button>("level10").interactable);
 		Assert.Equal(4, Part<unlock_cristmas>("Menu").fix_life);
 		Play("run 0.38");
-		Assert.Equal("", Level);
+		Assert.Equal("_LoadingPage", Level);
 		Play("run 0.02");
 		Assert.Equal("_GameScene", Level);
 	}

@@ -8,8 +8,7 @@ public class Loading : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Time.time is time since app start, so after 0.9 seconds of total play this switches to
-		// lvl1 on its first frame.
-		if (Time.time > duration){Application.LoadLevel("lvl1");}
+		// Counted from this scene's load, not from app start.
+		if (Time.timeSinceLevelLoad > duration){Application.LoadLevel("lvl1");}
 	}
 }

@@ -86,6 +86,12 @@ public class unlock : MonoBehaviour {
             lock9.SetActive(false);
             level9.interactable = true;
         }
+        if (PlayerPrefs.GetInt("lock10") == 10)
+        {
+            Debug.Log("Level 10 Unlock");
+            lock10.SetActive(false);
+            level10.interactable = true;
+        }
         // The order of the checks does not matter, because each branch only hides a lock and
         // enables a button.
         if (PlayerPrefs.GetInt("lock4") == 4)

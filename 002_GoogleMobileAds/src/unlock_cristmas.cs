@@ -16,12 +16,10 @@ public class unlock_cristmas : MonoBehaviour {
 	}
 
 	void Update () {
-	  // Unlike the other checks, this one shows lock2 rather than hiding it, and leaves level2's
-	  // button as it is.
 	  if( PlayerPrefs.GetInt("lock21") == 2)
 	  {Debug.Log("Level 2 Unlock");
-	   this.lock2.SetActive(true);
-	  
+	   this.lock2.SetActive(false);
+	   level2.interactable = true;
 	   PlayerPrefs.SetInt("time1",25);
 	  }
 	 if( PlayerPrefs.GetInt("lock31") == 3)
@@ -54,6 +52,11 @@ public class unlock_cristmas : MonoBehaviour {
 	   this.lock9.SetActive(false);
 	   level9.interactable = true;
 	  }
+	 if( PlayerPrefs.GetInt("lock101") == 10)
+	  {Debug.Log("Level 10 Unlock");
+	   this.lock10.SetActive(false);
+	   level10.interactable = true;
+	  }
 	 if(PlayerPrefs.GetInt("lock41") == 4)
 	  {Debug.Log("Level 4 Unlock");
 		this.lock4.SetActive(false);
@@ -78,9 +81,8 @@ public class unlock_cristmas : MonoBehaviour {
 			level4.interactable = true;
 		}
 	   
-		// Time.time counts from app start, not scene load, so once 0.4 seconds have passed in the
-		// session this loads _GameScene on the first frame.
-		if (Time.time > duration){Application.LoadLevel("_GameScene");}
+		// Counted from this scene's load, not from app start.
+		if (Time.timeSinceLevelLoad > duration){Application.LoadLevel("_GameScene");}
 		fix_life = PlayerPrefs.GetInt("life");
 		
 	}

@@ -37,7 +37,7 @@ namespace UnityEngine
 			roots.Clear();
 			routines.Clear();
 			Input.held.Clear();
-			Time.now = 0;
+			Time.now = Time.loaded = 0;
 			Time.timeScale = 1;
 			PlayerPrefs.DeleteAll();
 			Application.loadedLevelName = "";
@@ -88,6 +88,7 @@ namespace UnityEngine
 			if (Application.pending == null)
 				return;
 			Application.pending = null;
+			Time.loaded = Time.now;
 			foreach (Transform root in roots.ToList())
 				Object.Destroy(root.gameObject);
 		}
@@ -160,12 +161,17 @@ namespace UnityEngine
 	{
 		public static float timeScale = 1;
 		public static float deltaTime;
-		internal static double now;
+		internal static double now, loaded;
 
 		/// <summary>
 		/// Scaled seconds since the program started.
 		/// </summary>
 		public static float time { get { return (float)now; } }
+
+		/// <summary>
+		/// Scaled seconds since the last scene load.
+		/// </summary>
+		public static float timeSinceLevelLoad { get { return (float)(now - loaded); } }
 	}
 
 	public static class Application
