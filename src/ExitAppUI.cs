@@ -7,7 +7,6 @@ using UnityEngine;
 public class ExitAppUI : MonoBehaviour {
 	public GameObject exitPop;
 	public GameObject _menuPanel;
-	private static System.Collections.Generic.Dictionary<string, int> gp;
 	// Use this for initialization
 	void Start () {
 	}
@@ -15,7 +14,7 @@ public class ExitAppUI : MonoBehaviour {
 	void OnButtonClick (GameObject obj) {
 		// Dispatches on the clicked object's name, so renaming yesBtn, noBtn or exitMainMenuBtn in
 		// the scene silently falls to default.
-		switch (obj.gameObject.gameObject.name) {
+		switch (obj.name) {
 		case "yesBtn":
 			CURRENTTIMER.back = true;
 			Application.Quit();

@@ -62,8 +62,6 @@ namespace UnityEngine
 			transform.SetParent(null, false);
 		}
 
-		public GameObject gameObject { get { return this; } }
-
 		/// <summary>
 		/// Setting it (as the player's set command does) is SetActive.
 		/// </summary>
