@@ -19,10 +19,10 @@ public class MainScript : MonoBehaviour {
 		Instantiate(track);
 		// Every copy is placed at the original gift's local pose; gift is overwritten here, so the
 		// three lines after it read the new copy's pose.
-		gift  = Instantiate(active_gift1, gift.transform.localPosition, gift.transform.localRotation) as GameObject;
-		gift2 = Instantiate(active_gift2, gift.transform.localPosition, gift.transform.localRotation) as GameObject;
-		gift3 = Instantiate(active_gift3, gift.transform.localPosition, gift.transform.localRotation) as GameObject;
-		gift4 = Instantiate(active_gift4, gift.transform.localPosition, gift.transform.localRotation) as GameObject;
+		gift  = Instantiate(active_gift1, gift.transform.localPosition, gift.transform.localRotation);
+		gift2 = Instantiate(active_gift2, gift.transform.localPosition, gift.transform.localRotation);
+		gift3 = Instantiate(active_gift3, gift.transform.localPosition, gift.transform.localRotation);
+		gift4 = Instantiate(active_gift4, gift.transform.localPosition, gift.transform.localRotation);
 
 		// Adds 1.5 per axis rather than multiplying, so a gift scaled 1 becomes 2.5.
 		gift.transform.localScale += new Vector3(1.5F, 1.5f, 1.5f);
