@@ -104,7 +104,7 @@ public class LevelSelectScript : MonoBehaviour {
 	/// <summary>
 	/// Shows the loading page five seconds after start when run as a coroutine.
 	/// </summary>
-	IEnumerator Example() {
+	IEnumerator ShowLoadingPage() {
 		
 		yield return new WaitForSeconds(5.0f);
 		loadingPage.SetActive(true);
