@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// One test for each job of shared/jobs.md, played through the player's commands.
+/// One test for each job that the scripts offer, played through the player's commands.
 /// </summary>
 public class Jobs : SceneTest
 {
